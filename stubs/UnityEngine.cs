@@ -94,11 +94,11 @@ namespace UnityEngine
 
 	public record struct Color(float r, float g, float b)
 	{
-		public static readonly Color white = new Color(1, 1, 1);
-		public static readonly Color red = new Color(1, 0, 0);
-		public static readonly Color green = new Color(0, 1, 0);
-		public static readonly Color blue = new Color(0, 0, 1);
-		public static readonly Color yellow = new Color(1, 1, 0);
+		public static Color white = new(1, 1, 1);
+		public static Color red = new(1, 0, 0);
+		public static Color green = new(0, 1, 0);
+		public static Color blue = new(0, 0, 1);
+		public static Color yellow = new(1, 1, 0);
 	}
 
 	public static class Time

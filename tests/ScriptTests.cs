@@ -53,15 +53,14 @@ public class ScriptTests
 	{
 		LightSpinnerObj spinner = Spinner(out Light light);
 		spinner.tilt_speed = 0;
-		Time.deltaTime = 0.1f;
+		Time.deltaTime = 0.5f;
 		spinner.TurnOn(Color.blue);
 		spinner.Update();
 		Assert.Equal(Color.blue, light.color);
 		Assert.True(light.enabled && !spinner.strobeOn);
-		Assert.Equal(MathF.Sin(MathF.PI / 9), spinner.transform.rotation.Y, 4);
+		Assert.Equal(MathF.Sin(MathF.PI * 5 / 9), spinner.transform.rotation.Y, 4);
 		LightSpinnerObj tilter = Spinner(out light);
 		tilter.spin_speed = 0;
-		Time.deltaTime = 0.5f;
 		tilter.TurnOn(Color.red);
 		for (int frame = 0; frame < 4; frame++)
 		{
