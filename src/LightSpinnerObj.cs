@@ -29,8 +29,8 @@ public class LightSpinnerObj : MonoBehaviour
 
 	public virtual void Strobe()
 	{
-		UnityEngine.Light light = (UnityEngine.Light)GetComponentInChildren(typeof(UnityEngine.Light));
-		if ((bool)light)
+		Light light = (Light)GetComponentInChildren(typeof(Light));
+		if (light)
 		{
 			strobeOn = true;
 			// Stage 0 is white; the first colour change advances to stage 1, red.
@@ -44,8 +44,8 @@ public class LightSpinnerObj : MonoBehaviour
 
 	public virtual void TurnOn(Color lightColor)
 	{
-		UnityEngine.Light light = (UnityEngine.Light)GetComponentInChildren(typeof(UnityEngine.Light));
-		if ((bool)light)
+		Light light = (Light)GetComponentInChildren(typeof(Light));
+		if (light)
 		{
 			strobeOn = false;
 			light.color = lightColor;
@@ -56,8 +56,8 @@ public class LightSpinnerObj : MonoBehaviour
 
 	public virtual void TurnOff()
 	{
-		UnityEngine.Light light = (UnityEngine.Light)GetComponentInChildren(typeof(UnityEngine.Light));
-		if ((bool)light)
+		Light light = (Light)GetComponentInChildren(typeof(Light));
+		if (light)
 		{
 			light.enabled = false;
 			lightOn = false;
@@ -71,7 +71,7 @@ public class LightSpinnerObj : MonoBehaviour
 		{
 			return;
 		}
-		float y = Time.deltaTime * (float)spin_speed;
+		float y = Time.deltaTime * spin_speed;
 		transform.Rotate(0f, y, 0f, Space.World);
 		// Clamping tiltTime back to the bound keeps a long frame from overshooting and stalling
 		// the reversal.
@@ -85,7 +85,7 @@ public class LightSpinnerObj : MonoBehaviour
 			tiltDir = 1f;
 			tiltTime = 0f - tilt_time_range;
 		}
-		float x = Time.deltaTime * (float)tilt_speed * tiltDir;
+		float x = Time.deltaTime * tilt_speed * tiltDir;
 		tiltTime += Time.deltaTime * tiltDir;
 		transform.Rotate(x, 0f, 0f, Space.Self);
 		if (!strobeOn)
@@ -100,8 +100,8 @@ public class LightSpinnerObj : MonoBehaviour
 			return;
 		}
 		strobeTime = 0f;
-		UnityEngine.Light light = (UnityEngine.Light)GetComponentInChildren(typeof(UnityEngine.Light));
-		if ((bool)light)
+		Light light = (Light)GetComponentInChildren(typeof(Light));
+		if (light)
 		{
 			strobeStage++;
 			int num = 5;
