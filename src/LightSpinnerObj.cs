@@ -80,10 +80,10 @@ public class LightSpinnerObj : MonoBehaviour
 			tiltDir = -1f;
 			tiltTime = tilt_time_range;
 		}
-		else if (tiltTime < 0f - tilt_time_range)
+		else if (tiltTime < -tilt_time_range)
 		{
 			tiltDir = 1f;
-			tiltTime = 0f - tilt_time_range;
+			tiltTime = -tilt_time_range;
 		}
 		float x = Time.deltaTime * tilt_speed * tiltDir;
 		tiltTime += Time.deltaTime * tiltDir;
@@ -104,8 +104,7 @@ public class LightSpinnerObj : MonoBehaviour
 		if (light)
 		{
 			strobeStage++;
-			int num = 5;
-			switch (strobeStage % num)
+			switch (strobeStage % 5)
 			{
 			case 0:
 				light.color = Color.white;
